@@ -16,6 +16,7 @@ public class MainManager : MonoBehaviour {
 	public static MainManager Instance;
 
 	public Camera mainCamera;
+	public GameObject storyPrefab;	//ストーリーのプレハブ
 	public int round;		//周回数
 	public int chapter;		//プレイ中の章
 
@@ -27,6 +28,17 @@ public class MainManager : MonoBehaviour {
 	}
 
 	public Mode GetMode(){return mode;}
+
+	//ストーリー開始。設定画面ではマニュアルを読む
+	public void StartStory(Mode mode, bool epilogue){
+		this.mode = mode;
+		story = Instantiate(storyPrefab);
+		if(mode==Mode.setting){
+			story.GetComponent<Story>().InitSettingManual();
+		}else{
+			story.GetComponent<Story>().Init(chapter, epilogue);
+		}
+	}
 
 	public void EndProStory(){
 		EndStory();
