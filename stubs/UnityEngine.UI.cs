@@ -1,12 +1,12 @@
 // Plain stand-in of Unity's UI components (namespace UnityEngine.UI): they keep what the game
 // sets on them; nothing is drawn.
 namespace UnityEngine.UI {
-	public class Text : Behaviour {
+	public class Text : Component {
 		public string text = string.Empty;
 		public TextAnchor alignment;
 	}
 
-	public class Image : Behaviour {
+	public class Image : Component {
 		public Color color = Color.white;
 		public Sprite sprite;
 

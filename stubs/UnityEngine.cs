@@ -87,10 +87,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public class Behaviour : Component {
-	}
-
-	public class MonoBehaviour : Behaviour {
+	public class MonoBehaviour : Component {
 		/// <summary>
 		/// Runs the behaviour's message method (Awake, Start, Update, OnDestroy) if it has one,
 		/// private or public, as the engine does.
@@ -210,10 +207,10 @@ namespace UnityEngine {
 		}
 	}
 
-	public class Camera : Behaviour {
+	public class Camera : Component {
 	}
 
-	public class Canvas : Behaviour {
+	public class Canvas : Component {
 		public Camera worldCamera;
 	}
 
@@ -223,7 +220,7 @@ namespace UnityEngine {
 	public class AudioClip : Object {
 	}
 
-	public class AudioSource : Behaviour {
+	public class AudioSource : Component {
 		public AudioClip clip;
 		public bool loop;
 		public bool isPlaying { get; private set; }
