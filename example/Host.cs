@@ -112,14 +112,18 @@ public class Host {
 	}
 
 	/// <summary>
-	/// A typed line: "skip" is the Skip button, "next" the share screen's Next button, any other
-	/// line a tap on the screen. Frames then run.
+	/// A typed line: "skip" is the Skip button, "next" the share screen's Next button, pressed
+	/// only while they show; any other line a tap on the screen. Frames then run.
 	/// </summary>
 	public void Input(string line){
 		if(line=="skip"){
-			story.ProStoryTutorialSkip();
+			if(Find("Skip").activeSelf){
+				story.ProStoryTutorialSkip();
+			}
 		}else if(line=="next"){
-			story.EpiLastNext();
+			if(Find("ShareBack").activeSelf){
+				story.EpiLastNext();
+			}
 		}else if(story.GetMode()==Story.Mode.wait){
 			story.NextPage();
 		}else{
@@ -149,8 +153,10 @@ public class Host {
 		if(Find("ShareBack").activeSelf){
 			screen.AppendLine("share: "+TextOf("ShareBack/Continue(Text)"));
 		}
-		Sprite picture = Find("Picture(Image)").GetComponent<Image>().sprite;
-		screen.AppendLine("picture: "+(picture ? picture.name : string.Empty));
+		if(Find("Picture(Image)").activeSelf){
+			Sprite picture = Find("Picture(Image)").GetComponent<Image>().sprite;
+			screen.AppendLine("picture: "+(picture ? picture.name : string.Empty));
+		}
 		screen.Append("shows:");
 		foreach(string shown in new string[]{"Skip", "Tutorial", "RequestReview", "ShareBack"}){
 			if(Find(shown).activeSelf){

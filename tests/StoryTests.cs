@@ -63,7 +63,11 @@ public class StoryTests {
 		Assert.Null(host.story);
 		Assert.Equal(MainManager.Mode.main, host.mm.GetMode());
 
-		List<string> screens = TapToEnd(Start(MainManager.Mode.proStory, 0, 1, false));
+		host = Start(MainManager.Mode.proStory, 0, 1, false);
+		TapUntil(host, "text: わたしの恋人は気まぐれで");
+		host.Input("skip");
+		Assert.Contains("text: わたしの恋人は気まぐれで", host.Screen());
+		List<string> screens = TapToEnd(host);
 		Assert.Contains(screens, screen => screen.Contains("それっきり、ソウタからの連絡は来なくなった。"));
 		Assert.DoesNotContain(screens, screen => screen.Contains("チュートリアル") || screen.Contains("/19]"));
 	}
